@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Drawing;
 using System.Text;
+using System.Configuration;
 
 namespace AliZon			//23.12.12.0	//23.01.25.0	// 23.03.21.0
 {
@@ -104,7 +105,9 @@ namespace AliZon			//23.12.12.0	//23.01.25.0	// 23.03.21.0
             }
             else
             {
-                System.Diagnostics.Process.Start(URL);
+                // Where the shell cannot open a URL (Mono), xdg-open gets it as one argument.
+                try { System.Diagnostics.Process.Start(URL); }
+                catch (System.ComponentModel.Win32Exception) { System.Diagnostics.Process.Start("xdg-open", "\"" + URL + "\""); }
             }
         }
         
@@ -233,7 +236,7 @@ namespace AliZon			//23.12.12.0	//23.01.25.0	// 23.03.21.0
                 lblAdTitle.Text = "";
                 lblAdClickHere.Text = "";
                 // A failed image load hides the whole ad panel.
-                picAd.Load("https://i.imgur.com/Mscyej8.png");
+                picAd.Load(ConfigurationManager.AppSettings["DefaultAdPicture"]);
                 AdUrl = "https://best.brightline.example/";
             }
             catch { pnlBottom.Visible = false; }
@@ -280,7 +283,7 @@ namespace AliZon			//23.12.12.0	//23.01.25.0	// 23.03.21.0
             {
                 AdTitle = "Just For You - Best WebSite - Vist Now!";
                 AdUrl = "https://best.brightline.example/";
-                AdPic = "https://i.imgur.com/Mscyej8.png";
+                AdPic = ConfigurationManager.AppSettings["DefaultAdPicture"];
             }
             // Only absolute http or https addresses are passed to Process.Start; anything else
             // from the ad list is replaced by the default site.
@@ -341,7 +344,7 @@ namespace AliZon			//23.12.12.0	//23.01.25.0	// 23.03.21.0
 
         private void Pirsomot()
         {
-            AdsFileImported = "https://www.brightline.example/progrun/alibayzon/AdsInSoftware.txt";
+            AdsFileImported = ConfigurationManager.AppSettings["AdsUrl"];
             // Loads the ad list only when it is empty.
             if (lstAdsInSoftware.Items.Count == 0) LoadAdsInSoftware();
         }
@@ -372,7 +375,7 @@ namespace AliZon			//23.12.12.0	//23.01.25.0	// 23.03.21.0
                 // Every field is escaped so the newlines and symbols in the log survive inside the
                 // query string.
                 Globals.sqlSend = "emailto=" + Uri.EscapeDataString(Globals.SoftwareEmail ?? "") + "&emailsubject=" + Uri.EscapeDataString(sSubject) + "&emailmessage=" + Uri.EscapeDataString(sBody) + "&emailfrom=" + Uri.EscapeDataString(FromMaile);
-                Globals.urlSend = "https://mysoft.brightline.example/doar.php?" + Globals.sqlSend;
+                Globals.urlSend = ConfigurationManager.AppSettings["MailRelayUrl"] + "?" + Globals.sqlSend;
 
                 client = new WebClient();
                 // This is a blocking call on the UI thread. Any failure in building or sending
