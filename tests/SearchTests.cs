@@ -21,12 +21,13 @@ namespace AliZon.Tests
             {
                 main.txtSearch.Text = "red shoes";
                 main.btnSearch.PerformClick();
+                // The two browser stand-ins run side by side, so either URL may be recorded first.
                 string[] opened = Ui.Opened(2);
-                Assert.StartsWith("https://www.amazon.com/gp/search?", opened[0]);
-                Assert.EndsWith("&keywords=red shoes", opened[0]);
-                Assert.StartsWith("https://alitems.site/g/", opened[1]);
-                Assert.Contains("SearchText%3Dred%2Bshoes&", opened[1]);
-                Assert.EndsWith("&subid=alizon-red%2Bshoes", opened[1]);
+                string amazon = opened.Single(url => url.StartsWith("https://www.amazon.com/gp/search?"));
+                string ali = opened.Single(url => url.StartsWith("https://alitems.site/g/"));
+                Assert.EndsWith("&keywords=red shoes", amazon);
+                Assert.Contains("SearchText%3Dred%2Bshoes&", ali);
+                Assert.EndsWith("&subid=alizon-red%2Bshoes", ali);
                 Assert.Equal(new[] { "red shoes" }, File.ReadAllLines(Ui.History));
                 Assert.Equal(new[] { "red shoes" }, main.lstLastSearch.Items.Cast<string>());
 
