@@ -23,6 +23,7 @@ class Handler(BaseHTTPRequestHandler):
     def do_GET(self):
         url = urlsplit(self.path)
         query = {k: v[0] for k, v in parse_qs(url.query).items()}
+        ad = os.path.join(HERE, "ads", os.path.basename(url.path))
         if url.path == "/login.php":
             self.answer(self.log_in(query.get("email", ""), query.get("password", "")))
         elif url.path == "/trial":
@@ -33,8 +34,8 @@ class Handler(BaseHTTPRequestHandler):
                 log.write("To: %s\nFrom: %s\nSubject: %s\n%s\n.\n" % (query.get("emailto"), query.get("emailfrom"),
                           query.get("emailsubject"), query.get("emailmessage")))
             self.answer("Sent")
-        elif url.path.startswith("/ads/") and os.path.isfile(os.path.join(HERE, "ads", os.path.basename(url.path))):
-            with open(os.path.join(HERE, "ads", os.path.basename(url.path)), "rb") as f:
+        elif url.path.startswith("/ads/") and os.path.isfile(ad):
+            with open(ad, "rb") as f:
                 self.answer(f.read())
         else:
             self.send_error(404)
