@@ -41,7 +41,7 @@ namespace AliZon.Tests
             {
                 string url = Rotate(main);
                 Ui.Call(main.picAd, "OnClick", System.EventArgs.Empty);
-                Ui.Call(main.lblAdClickHere, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(main.lblAdClickHere.Links[0]));
+                Ui.Click(main.lblAdClickHere);
                 Assert.Equal(new[] { url, url }, Ui.Opened(2));
             });
         }
@@ -52,7 +52,7 @@ namespace AliZon.Tests
             Ui.Run(Ui.LogIn("dana@example.com", "dana123"), main =>
             {
                 LinkLabel buy = (LinkLabel)Ui.Field(main, "lnkBuySoftware");
-                Ui.Call(buy, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(buy.Links[0]));
+                Ui.Click(buy);
                 Assert.Equal(new[] { "https://best.brightline.example/alizon" }, Ui.Opened(1));
                 Assert.Contains("Click on BUY SOFTWARE", Ui.Relayed().Single());
             });
@@ -66,7 +66,7 @@ namespace AliZon.Tests
             {
                 Rotate(main);
                 title = main.lblAdTitle.Text;
-                Ui.Call(main.lblAdClickHere, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(main.lblAdClickHere.Links[0]));
+                Ui.Click(main.lblAdClickHere);
                 Assert.Empty(Ui.Relayed());
             });
             string report = Ui.Relayed().Single();

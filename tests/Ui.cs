@@ -115,6 +115,11 @@ namespace AliZon.Tests
             return owner.GetType().GetField(name, Hidden).GetValue(owner);
         }
 
+        public static void Click(LinkLabel link)
+        {
+            Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+        }
+
         // Raises a control's event (OnClick, OnLinkClicked) as a click on it would, or calls a form's own method.
         public static void Call(object owner, string method, params object[] args)
         {
