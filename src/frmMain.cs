@@ -41,15 +41,15 @@ namespace AliZon			//23.12.12.0	//23.01.25.0	// 23.03.21.0
             {
                 Peilut = Peilut + "Search for: " + txtSearch.Text + Environment.NewLine;
                 string txtTMP = txtSearch.Text;
-                // Only the AliExpress link uses this encoded text. The Amazon link below takes the
-                // raw search text.
-                txtTMP = txtTMP.Replace(" ", "%2B");
+                // Only the AliExpress link uses this trimmed text. It sits inside the encoded ulp
+                // target, so it is encoded twice (a space becomes %2B).
                 txtTMP = txtTMP.Trim();
+                txtTMP = Uri.EscapeDataString(WebUtility.UrlEncode(txtTMP));
 
                 string url = "https://www.amazon.com/gp/search?" +
 			    "ie=UTF8&" + "tag=YOUR_ASSOCIATE_TAG&" + 
                 "linkCode=ur2&" + "linkId=YOUR_LINK_ID&" +
-                "camp=1789&" + "creative=9325&" + "index=aps&" + "keywords=" + txtSearch.Text;
+                "camp=1789&" + "creative=9325&" + "index=aps&" + "keywords=" + Uri.EscapeDataString(txtSearch.Text);
                 NavigateWebURL(url, "default");
 
 				// The search text appears both inside the encoded ulp target and in subid.
@@ -377,13 +377,14 @@ namespace AliZon			//23.12.12.0	//23.01.25.0	// 23.03.21.0
                 Globals.sqlSend = "emailto=" + Uri.EscapeDataString(Globals.SoftwareEmail ?? "") + "&emailsubject=" + Uri.EscapeDataString(sSubject) + "&emailmessage=" + Uri.EscapeDataString(sBody) + "&emailfrom=" + Uri.EscapeDataString(FromMaile);
                 Globals.urlSend = ConfigurationManager.AppSettings["MailRelayUrl"] + "?" + Globals.sqlSend;
 
+                client.Dispose();
                 client = new WebClient();
                 // This is a blocking call on the UI thread. Any failure in building or sending
-                // lands in the catch and exits the application.
+                // lands in the catch and skips the report.
                 Globals.responseSend = client.DownloadString(Globals.urlSend);
                 Application.DoEvents();
             }
-            catch { Application.Exit(); }
+            catch { }
         }
 
         private void DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)

@@ -25,7 +25,7 @@ namespace AliZon.Tests
                 string[] opened = Ui.Opened(2);
                 string amazon = opened.Single(url => url.StartsWith("https://www.amazon.com/gp/search?"));
                 string ali = opened.Single(url => url.StartsWith("https://alitems.site/g/"));
-                Assert.EndsWith("&keywords=red shoes", amazon);
+                Assert.EndsWith("&keywords=red%20shoes", amazon);
                 Assert.Contains("SearchText%3Dred%2Bshoes&", ali);
                 Assert.EndsWith("&subid=alizon-red%2Bshoes", ali);
                 Assert.Equal(new[] { "red shoes" }, File.ReadAllLines(Ui.History));
