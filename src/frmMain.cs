@@ -224,12 +224,9 @@ namespace AliZon			//23.12.12.0	//23.01.25.0	// 23.03.21.0
             LoadKeywordsToList();
             try
             {
-                // This is the same control as lstAdsInSoftware, so the resize applies to the
-                // hidden ad list itself.
-                ListBox tmpStoreAds = lstAdsInSoftware;
-                tmpStoreAds.Width = 1; 
-                tmpStoreAds.Height = 1;
-                tmpStoreAds.Location = new Point(20, 20);
+                lstAdsInSoftware.Width = 1; 
+                lstAdsInSoftware.Height = 1;
+                lstAdsInSoftware.Location = new Point(20, 20);
 
                 lstAdsInSoftware.Items.Clear();                             // 230121
                 AdsMone = -2;
