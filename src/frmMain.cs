@@ -78,9 +78,7 @@ namespace AliZon			//23.12.12.0	//23.01.25.0	// 23.03.21.0
             // it anyway.
             if (File.Exists(strFileLatest) != true)
             {
-                var file = File.Create(strFileLatest);
-                using (file) { }
-                file.Close();
+                using (File.Create(strFileLatest)) { }
             }
             // Appends one line per search in UTF-8. Duplicates are kept, so the history list shows
             // repeats.
