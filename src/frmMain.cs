@@ -189,7 +189,6 @@ namespace AliZon			//23.12.12.0	//23.01.25.0	// 23.03.21.0
             frmLogIn frmLogIn = new frmLogIn();
             frmLogIn.ShowDialog();
             lblUserStatus.Text = "User Status: " + Globals.UserStatus;
-            string sversion;
             string end;
             DateTime TimeToday;
             DateTime TimeEnd;
@@ -216,8 +215,7 @@ namespace AliZon			//23.12.12.0	//23.01.25.0	// 23.03.21.0
                 else { lblTimeLeft.Text = "Time Left For Software: " + daysleft + " Days"; }
             }
             catch { Application.Exit(); }
-                sversion = Application.ProductVersion;
-            lblSoftwareVersion.Text = sversion;
+            lblSoftwareVersion.Text = Application.ProductVersion;
 
             LoadKeywordsToList();
             try
